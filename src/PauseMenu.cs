@@ -1,0 +1,52 @@
+using System.Collections; using System.Collections.Generic;
+using UnityEngine; using UnityEngine.UI;
+using UnityStandardAssets.Characters.FirstPerson;
+using UnityStandardAssets.CrossPlatformInput;
+public class PauseMenu : MonoBehaviour
+{
+    public bool isPaused; public GameObject pausePanel, crosshairs,
+        check, panelTrans, suaraPelontar, cameraKunci; public AudioSource suaraNafasPlayer;
+    public bool cross;
+    private float rbgValue; private AudioSource suaraAudio; private bool suaraPasPause;
+    private FirstPersonController player; private FirstPlay fp; private PlayerHealth healthPlayer;
+    public AudioSource suaraNgejar, suaraygKedua;private FinishGame gameFinins;
+    private void Start() {
+        gameFinins = FindObjectOfType<FinishGame>();
+        healthPlayer = FindObjectOfType<PlayerHealth>();
+        suaraAudio = GetComponent<AudioSource>();
+        player = FindObjectOfType<FirstPersonController>();
+        fp = FindObjectOfType<FirstPlay>();}
+
+    void Update(){
+        if(isPaused){
+            ShowCursor();
+        }else{ HideCursor(); }
+        if(Input.GetKeyDown(KeyCode.Escape) && !fp.cutscene && !gameFinins.cameranya.activeSelf){
+            isPaused = !isPaused;
+        }
+        RenderSettings.ambientLight = new Color(rbgValue, rbgValue, rbgValue, 1f);
+        if(healthPlayer.gameOverPanel.activeSelf){player.enabled = false; } 
+        if(cameraKunci.activeSelf || pausePanel.activeSelf || suaraNgejar.isPlaying || suaraygKedua.isPlaying || gameFinins.mulai)
+        {suaraAudio.Pause();}
+        else if(cameraKunci.activeSelf || !pausePanel.activeSelf || !suaraNgejar.isPlaying ||
+            !suaraygKedua.isPlaying)
+        { suaraAudio.UnPause(); } }
+
+    void HideCursor(){
+        if(suaraPasPause){ suaraNafasPlayer.UnPause(); suaraPasPause = false; }
+        suaraPelontar.SetActive(true);
+        pausePanel.SetActive(false); panelTrans.SetActive(false);
+        Time.timeScale = 1f; if(!healthPlayer.gameOverPanel.activeSelf){ player.enabled = true; } }
+    void ShowCursor(){
+        if(suaraNafasPlayer.isPlaying){ suaraNafasPlayer.Pause(); suaraPasPause = true; }
+        suaraPelontar.SetActive(false);
+        pausePanel.SetActive(true);
+        panelTrans.SetActive(true);
+        Time.timeScale = 0f;
+        player.enabled = false; }
+    public void AddCrosshairs(){
+        if(cross){ cross = false; crosshairs.SetActive(false); check.SetActive(false); }
+        else if(!cross){ cross = true; crosshairs.SetActive(true); check.SetActive(true); } }
+    public void Kecerahan(float newBright){ rbgValue = newBright; } public void Pause(){ isPaused = true; }
+    public void ResumeButton(){ isPaused = false; }
+}

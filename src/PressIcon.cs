@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class PressIcon : MonoBehaviour
+{
+
+    public bool tuas;
+    public bool kayuHook;
+    public bool kunci;
+
+    public void PressTuas()
+    {
+        tuas = true;
+    }
+    public void PressKayu()
+    {
+        kayuHook = true;
+    }
+    public void PressKunci()
+    {
+        kunci = true;
+    }
+
+    public void NotPressTuas()
+    {
+        tuas = false;
+    }
+    public void NotPressKayu()
+    {
+        kayuHook = false;
+    }
+    public void NotPressKunci()
+    {
+        kunci = false;
+    }
+}
