@@ -1,7 +1,7 @@
 using System.Collections; using System.Collections.Generic;
 using UnityEngine; using UnityEngine.UI; using UnityStandardAssets.Characters.FirstPerson;
 using UnityStandardAssets.CrossPlatformInput;
-public class PressIcon : MonoBehaviour
+public partial class PressIcon : MonoBehaviour
 {
     public bool pisau, kunci, hook, kayuHook, lari, tuas; public Image pisauI, kunciI, hookI, kayuHookI, lariI, tuasI; public Color kepilih, gapilih;
     public float batasWaktu, waktuTenggang; public AudioSource suaraNafas; public float volumeRate;

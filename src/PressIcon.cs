@@ -1,11 +1,7 @@
 using UnityEngine;
 
-public class PressIcon : MonoBehaviour
+public partial class PressIcon : MonoBehaviour
 {
-
-    public bool tuas;
-    public bool kayuHook;
-    public bool kunci;
 
     public void PressTuas()
     {
