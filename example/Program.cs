@@ -19,7 +19,9 @@ public static class Game
         Application.quitting += () => quit = true;
         Start();
         string line;
-        while (!quit && (line = Console.ReadLine()) != null) Run(line);
+        while (!quit && (line = Console.ReadLine()) != null)
+            try { Run(line); }
+            catch (Exception e) { Console.WriteLine((e.InnerException ?? e).Message); }
     }
 
     public static void Start(string scene = "MainMenu")
@@ -288,7 +290,7 @@ public static class Game
         var safe = Thing("Button", "Button", 36, 20);
         safe.AddComponent<AudioSource>();
         var code = interact.codeSafe = safe.AddComponent<SafeCode>();
-        code.buttonWallSafe = Obj("Keypad"); code.tulisan = Obj("KodeSafe").AddComponent<Text>(); code.code = "2580"; code.input = "";
+        code.buttonWallSafe = Obj("Keypad"); code.tulisan = Obj("KodeSafe").AddComponent<Text>(); code.code = "7391"; code.input = "";
         code.klikSound = new AudioClip("Klik", 0.2f); code.firstPaper = Obj("PetunjukKertas"); code.pintu = interact.pintuPrison;
         code.stroke1 = strokes[0]; code.stroke2 = strokes[1]; code.stroke3 = strokes[2]; code.stroke4 = strokes[3];
         code.kertas1 = kertas[0]; code.kertas2 = kertas[1]; code.kertas3 = kertas[2]; code.kertas4 = kertas[3];
@@ -332,7 +334,7 @@ public static class Game
         var health = player.AddComponent<PlayerHealth>();
         health.health = 100f; health.darahUi = Obj("DarahUi"); health.darahUii = health.darahUi.AddComponent<Image>(); health.darahUii.color = Color.clear;
         health.tujuhLima = new Color(1, 0, 0, 0.75f); health.fadeTime = 5f; health.gameOverPanel = Obj("GameOver");
-        health.playerSlider = Obj("DarahBar").AddComponent<Slider>(); health.zombieDetection = zombie.gameObject; health.danSeterusnya = finishZombie.gameObject;
+        health.playerSlider = Obj("DarahBar").AddComponent<Slider>(); health.playerSlider.maxValue = 100f; health.zombieDetection = zombie.gameObject; health.danSeterusnya = finishZombie.gameObject;
         health.playerDamageArray = new[] { new AudioClip("Sakit1", 1f), new AudioClip("Sakit2", 1f) }; health.suaraAudio = player.AddComponent<AudioSource>();
 
         var pause = Obj("PauseMenu");

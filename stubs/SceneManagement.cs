@@ -9,7 +9,12 @@ namespace UnityEngine.SceneManagement
     public static class SceneManager
     {
         public static Scene GetActiveScene() => new Scene { name = Host.activeScene };
-        public static AsyncOperation LoadSceneAsync(string sceneName) => Host.loading = new AsyncOperation { scene = sceneName };
+        public static AsyncOperation LoadSceneAsync(string sceneName)
+        {
+            if (Host.Scenes.ContainsKey(sceneName)) return Host.loading = new AsyncOperation { scene = sceneName };
+            Host.Say("scene " + sceneName + " couldn't be loaded");
+            return null;
+        }
     }
 }
 

@@ -1,10 +1,12 @@
-// Stand-in for Unity's UI (UnityEngine.UI): a slider, a text and an image that print their values as they change.
+// Stand-in for Unity's UI (UnityEngine.UI): a slider (held between its least and greatest value), a text and an image
+// that print their values as they change.
 namespace UnityEngine.UI
 {
     public class Slider : Behaviour
     {
         float v;
-        public float value { get => v; set { v = value; Host.Show(this, "", $"slider {name} {Host.Round(value)}"); } }
+        public float minValue, maxValue = 1f;
+        public float value { get => v; set { v = System.Math.Clamp(value, minValue, maxValue); Host.Show(this, "", $"slider {name} {Host.Round(v)}"); } }
     }
 
     public class Text : Behaviour
