@@ -3,10 +3,10 @@
 using System;
 using System.Globalization;
 using UnityEngine;
-using Object = UnityEngine.Object;
 using UnityEngine.AI;
 using UnityEngine.UI;
 using UnityStandardAssets.Characters.FirstPerson;
+using Object = UnityEngine.Object;
 
 public static class Game
 {
@@ -43,7 +43,7 @@ public static class Game
         var error = Command(words);
         if (error != null) Console.WriteLine(error);
         if (words[0] != "wait") Host.Frame(FrameLength);
-        if (words[0] == "drag") Object.FindObjectOfType<FixedTouchField>().TouchDist = Vector2.zero;
+        if (words[0] == "drag" && error == null) Object.FindObjectOfType<FixedTouchField>().TouchDist = Vector2.zero;
         if (player != null && player == who && Pose() != was) Console.WriteLine(Pose());
     }
 
