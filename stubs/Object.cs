@@ -10,10 +10,8 @@ namespace UnityEngine
         public string name;
         internal bool destroyed;
         public static void Destroy(Object obj, float t = 0f) { Host.Destroy(obj, t); }
-        public static T FindObjectOfType<T>() where T : Object =>
-            Host.objects.Where(o => o.activeSelf).SelectMany(o => o.parts).OfType<T>().FirstOrDefault();
-        public static Object FindObjectOfType(System.Type type) =>
-            Host.objects.Where(o => o.activeSelf).SelectMany(o => o.parts).FirstOrDefault(type.IsInstanceOfType);
+        public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
+        public static Object FindObjectOfType(System.Type type) => Host.Parts().FirstOrDefault(type.IsInstanceOfType);
     }
 
     public class GameObject : Object

@@ -28,7 +28,7 @@ namespace UnityEngine
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
         {
             hitInfo = default;
-            foreach (var c in Host.objects.Where(o => o.activeSelf && (layerMask >> o.layer & 1) != 0).SelectMany(o => o.parts).OfType<Collider>())
+            foreach (var c in Host.Parts().Where(p => (layerMask >> p.gameObject.layer & 1) != 0).OfType<Collider>())
                 if (c.enabled && c.Hit(ray) is float d && d <= maxDistance) { maxDistance = d; hitInfo.collider = c; }
             return hitInfo.collider != null;
         }
@@ -83,8 +83,7 @@ namespace UnityEngine
             speed += 9.81f * Time.deltaTime;
             transform.position -= new Vector3(0, speed * Time.deltaTime, 0);
             var down = new Ray(transform.position, new Vector3(0, -1, 0));
-            var ground = Host.objects.Where(o => o != gameObject && o.activeSelf).SelectMany(o => o.parts).OfType<Collider>()
-                .FirstOrDefault(c => c.enabled && c.Hit(down) == 0);
+            var ground = Host.Parts().OfType<Collider>().FirstOrDefault(c => c.gameObject != gameObject && c.enabled && c.Hit(down) == 0);
             if (ground == null) return;
             landed = true;
             gameObject.SendMessage("OnTriggerEnter", ground);
