@@ -55,7 +55,7 @@ public class Pelontar : MonoBehaviour
 
     private void nyalainAudio()
     {
-        if(pelontarSuara.activeSelf == true)
+        if(pelontarSuara.activeSelf == true && !suaraPelontar.isPlaying && kayuPelontar.transform.position != currentPoint.position)
         {
             suaraPelontar.PlayOneShot(suaraPelontar.clip);
         }

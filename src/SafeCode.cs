@@ -122,6 +122,10 @@ public class SafeCode : MonoBehaviour
 
     public void Input(int nomor)
     {
+        if (input.Length >= 4)
+        {
+            input = string.Empty;
+        }
         if (nomor == 1)
         {
             input += "1";

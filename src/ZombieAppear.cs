@@ -17,8 +17,8 @@ public class ZombieAppear : MonoBehaviour
         kembaliWaktuZombie = waktuZombieIlang; attackCoolDown = Time.time; }
     void Update(){
         distance = Vector3.Distance(target.position, transform.position);
-        if(!senternya.nyala){ jarakPlayer = 8f; waktuZombieIlang += 10f; }
-            else if(senternya.nyala){ jarakPlayer = 10f; waktuZombieIlang = 20f; }
+        if(!senternya.nyala){ jarakPlayer = 8f; kembaliWaktuZombie = 10f; }
+            else if(senternya.nyala){ jarakPlayer = 10f; kembaliWaktuZombie = 20f; }
         if(distance <= jarakPlayer){ masukPakEko = true; anim.SetBool("Ngejar", true);
             NgejarMusuh(); NyalainAudio(); } else{ agent.ResetPath();anim.SetBool("Ngejar", false);
                 masukPakEko = false; }

@@ -176,7 +176,7 @@ public class JobTests
         DigitsOfTheSafe();
         Assert.True(Saw("text KodeSafe: 7391") && !Saw("Keypad hidden") && !Place("pintuPrison").GetComponent<PintuAja>().open);
         Play("click SafeCode.Input 2");
-        Assert.Equal("", Find<SafeCode>().input);
+        Assert.Equal("2", Find<SafeCode>().input);
     }
 
     [Fact]
@@ -258,6 +258,9 @@ public class JobTests
         Assert.True(Saw("Zombie animation Attack"));
         Play("wait 30");
         Assert.True(Saw("Zombie hidden") && GameObject.Find("Zombie") == null);
+        Start("Level");
+        Play("go ZombieTrigger", "enter ZombieTrigger", "wait 11");
+        Assert.True(Saw("Zombie hidden"));
     }
 
     [Fact]
