@@ -5,13 +5,13 @@ public class LoadLevel : MonoBehaviour{
     public GameObject loadingScreen, restartPanel, trans,
         quitPanel, mainmenuPanel, creditPanel;
     public Slider slider;
-    public string stringMainMenu; private Scene sceneMainMenuu;
+    public string stringMainMenu; private Scene sceneAktif;
     private float waktuBermain;
     private PauseMenu menuPause;
     void Start(){ menuPause = FindObjectOfType<PauseMenu>(); }
     void Update(){ waktuBermain += Time.deltaTime;
-        sceneMainMenuu = SceneManager.GetActiveScene();
-        if(sceneMainMenuu.name == stringMainMenu && !creditPanel.activeSelf && Input.GetKeyDown(KeyCode.Escape)){
+        sceneAktif = SceneManager.GetActiveScene();
+        if(sceneAktif.name == stringMainMenu && !creditPanel.activeSelf && Input.GetKeyDown(KeyCode.Escape)){
             QuitGame(); } }
     public void LoaderLevel(string sceneIndex){
         StartCoroutine(LoadAsynchronously(sceneIndex)); AdManager.Instance.ShowVideo();}

@@ -7,11 +7,11 @@ public class PauseMenu : MonoBehaviour
     public bool isPaused; public GameObject pausePanel, crosshairs,
         check, panelTrans, suaraPelontar, cameraKunci; public AudioSource suaraNafasPlayer;
     public bool cross;
-    private float rbgValue; private AudioSource suaraAudio; private bool suaraPasPause;
+    private float rgbValue; private AudioSource suaraAudio; private bool suaraPasPause;
     private FirstPersonController player; private FirstPlay fp; private PlayerHealth healthPlayer;
-    public AudioSource suaraNgejar, suaraygKedua;private FinishGame gameFinins;
+    public AudioSource suaraNgejar, suaraygKedua;private FinishGame gameFinished;
     private void Start() {
-        gameFinins = FindObjectOfType<FinishGame>();
+        gameFinished = FindObjectOfType<FinishGame>();
         healthPlayer = FindObjectOfType<PlayerHealth>();
         suaraAudio = GetComponent<AudioSource>();
         player = FindObjectOfType<FirstPersonController>();
@@ -21,12 +21,12 @@ public class PauseMenu : MonoBehaviour
         if(isPaused){
             ShowCursor();
         }else{ HideCursor(); }
-        if(Input.GetKeyDown(KeyCode.Escape) && !fp.cutscene && !gameFinins.cameranya.activeSelf){
+        if(Input.GetKeyDown(KeyCode.Escape) && !fp.cutscene && !gameFinished.cameranya.activeSelf){
             isPaused = !isPaused;
         }
-        RenderSettings.ambientLight = new Color(rbgValue, rbgValue, rbgValue, 1f);
+        RenderSettings.ambientLight = new Color(rgbValue, rgbValue, rgbValue, 1f);
         if(healthPlayer.gameOverPanel.activeSelf){player.enabled = false; } 
-        if(cameraKunci.activeSelf || pausePanel.activeSelf || suaraNgejar.isPlaying || suaraygKedua.isPlaying || gameFinins.mulai)
+        if(cameraKunci.activeSelf || pausePanel.activeSelf || suaraNgejar.isPlaying || suaraygKedua.isPlaying || gameFinished.mulai)
         {suaraAudio.Pause();}
         else if(cameraKunci.activeSelf || !pausePanel.activeSelf || !suaraNgejar.isPlaying ||
             !suaraygKedua.isPlaying)
@@ -47,6 +47,6 @@ public class PauseMenu : MonoBehaviour
     public void AddCrosshairs(){
         if(cross){ cross = false; crosshairs.SetActive(false); check.SetActive(false); }
         else if(!cross){ cross = true; crosshairs.SetActive(true); check.SetActive(true); } }
-    public void Kecerahan(float newBright){ rbgValue = newBright; } public void Pause(){ isPaused = true; }
+    public void Kecerahan(float newBright){ rgbValue = newBright; } public void Pause(){ isPaused = true; }
     public void ResumeButton(){ isPaused = false; }
 }

@@ -2,16 +2,16 @@ using System.Collections; using System.Collections.Generic;
 using UnityEngine; using UnityEngine.AI;
 public class ZombieAppear : MonoBehaviour
 {
-    private bool udahkenakels; private bool udahNyala; private float distance;
+    private bool udahBunyiSakit; private bool udahNyala; private float distance;
     public Transform target; public float jarakPlayer; private PressIcon iconPress;
     public bool mauAttack; public int damageListrik; public bool kena;
     public float waktuCoolDown; private float kembaliWaktu; private PlayerHealth darahPlayer;
     public float waktuZombieIlang, playerLariMalahIkutan; private float kembaliWaktuZombie;
     public bool masukPakEko; public AudioSource suaraNgejar; public float speedReset;
-    public GameObject cameraFinish; private FinishGame gameFimni;
+    public GameObject cameraFinish; private FinishGame gameFinished;
     private FlashlightOn senternya;
     public AudioSource suaraSakit; void Start(){ senternya = FindObjectOfType<FlashlightOn>();
-        gameFimni = FindObjectOfType<FinishGame>(); iconPress = FindObjectOfType<PressIcon> ();
+        gameFinished = FindObjectOfType<FinishGame>(); iconPress = FindObjectOfType<PressIcon> ();
         agent = GetComponent<NavMeshAgent>(); anim = GetComponent<Animator>();
         darahPlayer = FindObjectOfType<PlayerHealth>(); kembaliWaktu = waktuCoolDown;
         kembaliWaktuZombie = waktuZombieIlang; attackCoolDown = Time.time; }
@@ -28,10 +28,10 @@ public class ZombieAppear : MonoBehaviour
         if(iconPress.lari){ agent.speed = playerLariMalahIkutan; } else if(!iconPress.lari)
             { agent.speed = speedReset; }
         if(mauAttack){
-            if(!gameFimni.cameranya.activeSelf){
+            if(!gameFinished.cameranya.activeSelf){
                 if(!darahPlayer.gameOverPanel.activeSelf){ Attack(); FaceTarget(); }
                 else if(darahPlayer.gameOverPanel.activeSelf){ anim.SetBool("Ngejar", false); }}
-                else if(gameFimni.cameranya.activeSelf) { Attack(); FaceTarget(); }
+                else if(gameFinished.cameranya.activeSelf) { Attack(); FaceTarget(); }
         }else{ kena = false; } if(kena){ waktuCoolDown -= Time.deltaTime;
             if(waktuCoolDown <= 0f){ waktuCoolDown = kembaliWaktu; }}else
             if(kena == false){ waktuCoolDown = kembaliWaktu; }
@@ -44,11 +44,11 @@ public class ZombieAppear : MonoBehaviour
     NavMeshAgent agent; Animator anim; float attackCoolDown; void Attack(){
         if(Time.time > attackCoolDown){ anim.SetTrigger("Attack");
             attackCoolDown = Time.time + delayBetweenAttack; } }
-    public void AttackEnd(){ ManggilDarah(); if(udahkenakels == false){ suaraSakit.PlayOneShot(suaraSakit.clip);
-        udahkenakels = true; } }
-    void ManggilDarah(){ if(!gameFimni.cameranya.activeSelf){ darahPlayer.health -= damageListrik;
+    public void AttackEnd(){ ManggilDarah(); if(udahBunyiSakit == false){ suaraSakit.PlayOneShot(suaraSakit.clip);
+        udahBunyiSakit = true; } }
+    void ManggilDarah(){ if(!gameFinished.cameranya.activeSelf){ darahPlayer.health -= damageListrik;
             darahPlayer.MunculLayarDarah();kena = true;
-        } else if(gameFimni.cameranya.activeSelf){ gameFimni.MunculPanel(); } }
+        } else if(gameFinished.cameranya.activeSelf){ gameFinished.MunculPanel(); } }
     void OnTriggerEnter(Collider other){ if(other.tag == "Player"){ mauAttack = true; } }
     void OnTriggerExit(Collider other){ if(other.tag == "Player"){ mauAttack = false; } }
 }
