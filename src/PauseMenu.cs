@@ -19,8 +19,8 @@ public class PauseMenu : MonoBehaviour
 
     void Update(){
         if(isPaused){
-            ShowCursor();
-        }else{ HideCursor(); }
+            ShowPause();
+        }else{ HidePause(); }
         if(Input.GetKeyDown(KeyCode.Escape) && !fp.cutscene && !gameFinished.cameranya.activeSelf){
             isPaused = !isPaused;
         }
@@ -32,12 +32,12 @@ public class PauseMenu : MonoBehaviour
             !suaraygKedua.isPlaying)
         { suaraAudio.UnPause(); } }
 
-    void HideCursor(){
+    void HidePause(){
         if(suaraPasPause){ suaraNafasPlayer.UnPause(); suaraPasPause = false; }
         suaraPelontar.SetActive(true);
         pausePanel.SetActive(false); panelTrans.SetActive(false);
         Time.timeScale = 1f; if(!healthPlayer.gameOverPanel.activeSelf){ player.enabled = true; } }
-    void ShowCursor(){
+    void ShowPause(){
         if(suaraNafasPlayer.isPlaying){ suaraNafasPlayer.Pause(); suaraPasPause = true; }
         suaraPelontar.SetActive(false);
         pausePanel.SetActive(true);
